@@ -1,0 +1,30 @@
+/*
+ * Stand-in of the maker's framework (NORRAREL.Framework.Client.CoreManager): a rich text box whose
+ * triggers look its text up through its getter and list the items found in a dropdown.
+ */
+using System.Windows.Forms;
+
+namespace NORRAREL.Framework.Client.CoreManager
+{
+    public class AutoCompleteRichTextBox : RichTextBox
+    {
+        public enum ListStyleMode
+        {
+            SqlLike
+        }
+
+        private readonly AutoCompletePopup popup;
+
+        public AutoCompleteRichTextBox()
+        {
+            popup = new AutoCompletePopup(this, text => AutoCompleteGetData?.GetDataSource(text));
+        }
+
+        public bool NoSelectClear { get; set; }
+        public ListStyleMode ListMode { get; set; }
+        public IRichAutoCompleteGetData AutoCompleteGetData { get; set; }
+        public AutoCompleteTriggerCollection Triggers { get { return popup.Triggers; } set { popup.Triggers = value; } }
+        public ColumnEntryCollection Columns { get { return popup.Columns; } set { popup.Columns = value; } }
+        public int PopupWidth { get { return popup.Width; } set { popup.Width = value; } }
+    }
+}
