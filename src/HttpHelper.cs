@@ -34,8 +34,10 @@ namespace C5.Gis.PostGis
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 // 60000 milliseconds, so 60 seconds.
                 request.Timeout = 60000;
-                // POST with no body written; all parameters travel in the URL query.
+                // POST with no body written; all parameters travel in the URL query. The empty body's
+                // length is sent: Mono sends none otherwise, and servers that require it refuse the request.
                 request.Method = "POST";
+                request.ContentLength = 0;
 
                 response = (HttpWebResponse)request.GetResponse();
                 // Any status other than 200, such as 204, is raised here and ends up logged,
