@@ -28,12 +28,12 @@ namespace C5.Gis.PostGis
             // query URL.
             textBox.AutoCompleteGetData = new GeographyDataAutoCompleteGetData(gisServiceAddress, gisServiceKey, gisServiceSid);
 
-            // Columns are keyed "xzqh", "name", "addr" and "city", with 100 passed for the first
-            // three, 200 for city, and indexes 0 to 3.
+            // Columns are keyed "district", "name", "address" and "city", after GeographyInfo's
+            // properties, with 100 passed for the first three, 200 for city, and indexes 0 to 3.
             ColumnEntryCollection columns = new ColumnEntryCollection();
-            columns.Add(new ColumnEntry("xzqh", "地域名称", 100, 0));
+            columns.Add(new ColumnEntry("district", "地域名称", 100, 0));
             columns.Add(new ColumnEntry("name", "地址名称", 100, 1));
-            columns.Add(new ColumnEntry("addr", "详细地址", 100, 2));
+            columns.Add(new ColumnEntry("address", "详细地址", 100, 2));
             columns.Add(new ColumnEntry("city", "所属城市", 200, 3));
 
             textBox.Columns = columns;
@@ -80,9 +80,9 @@ namespace C5.Gis.PostGis
             textBox.AutoCompleteGetData = new GeographyDataAutoCompleteRichGetData(gisServiceAddress, gisServiceKey, gisServiceSid);
 
             ColumnEntryCollection columns = new ColumnEntryCollection();
-            columns.Add(new ColumnEntry("xzqh", "地域名称", 100, 0));
+            columns.Add(new ColumnEntry("district", "地域名称", 100, 0));
             columns.Add(new ColumnEntry("name", "地址名称", 100, 1));
-            columns.Add(new ColumnEntry("addr", "详细地址", 100, 2));
+            columns.Add(new ColumnEntry("address", "详细地址", 100, 2));
             columns.Add(new ColumnEntry("city", "所属城市", 200, 3));
 
             textBox.Columns = columns;
